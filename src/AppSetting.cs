@@ -1,3 +1,4 @@
+using System.Configuration;
 using VELRORA.Model;
 
 namespace VELRORA
@@ -12,7 +13,7 @@ namespace VELRORA
                 // later reads return.
                 return new AppSettingModel()
                 {
-                    BaseUrl = "https://pos.example/posserverless/api",
+                    BaseUrl = ConfigurationManager.AppSettings["ServerlessApiUrl"] ?? "https://pos.example/posserverless/api",
                     AppId = "YOUR_APP_ID",
                     AppKey = "YOUR_APP_KEY"
                 };
@@ -27,7 +28,7 @@ namespace VELRORA
                 // Also rebuilt on every read, like ServerlessAPI.
                 return new AppSettingModel()
                 {
-                    BaseUrl = "https://pos.example/poswebapi",
+                    BaseUrl = ConfigurationManager.AppSettings["POSWebApiUrl"] ?? "https://pos.example/poswebapi",
                     AppId = "YOUR_APP_ID",
                     AppKey = "YOUR_APP_KEY"
                 };

@@ -15,6 +15,13 @@ namespace VELRORA
     public delegate void BytesDownloadedEventHandler(ByteArgs e);
 
     /// <summary>
+    /// Passed with a download's progress through BytesDownloadedEventHandler.
+    /// </summary>
+    public class ByteArgs : EventArgs
+    {
+    }
+
+    /// <summary>
     /// Takes no arguments, for splash show or close calls.
     /// </summary>
     delegate void SplashShowCloseDelegate();

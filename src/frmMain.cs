@@ -185,8 +185,8 @@ namespace VELRORA
                         //ปรับเสียง
                         axVLCPlugin21.audio.volume = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["SoundMax"].ToString());
 
-                        //เอาตำแหน่งไว้ที่ว่าง
-                        listBox1.SelectedIndex = -1;
+                        //เอาตำแหน่งไว้ที่แรก ตรงกับคลิปที่เล่นอยู่
+                        listBox1.SelectedIndex = 0;
 
                         vLog.WriteLogEvent("------------ Start ----------");
                     }

@@ -332,7 +332,6 @@ namespace VELRORA.Views
                 timerBring.Start();
 
             }
-            timerBring.Start();
         }
 
         public void UpdateTextBoxbBtnCh01(string text)
