@@ -1,6 +1,8 @@
 // Stand-in for the VLC ActiveX player (AxAXVLC.AxVLCPlugin2): Mono has no COM and AxHost throws, so
 // this is a plain control with the members the program calls. It plays nothing; it keeps its
-// playlist, current item and volume so that they can be read.
+// playlist, current item and volume so that they can be read. An item started by playItem or next
+// "plays" for a fixed 5 seconds, then MediaPlayerEndReached is raised on the UI thread; stop() and
+// disposing cancel that.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,11 +14,22 @@ namespace AxAXVLC
     {
         public AxHost.State OcxState { get; set; }
         public bool AutoPlay { get; set; }
-        public Playlist playlist { get; } = new Playlist();
+        public Playlist playlist { get; }
         public Audio audio { get; } = new Audio();
         public Video video { get; } = new Video();
 
         public event EventHandler MediaPlayerEndReached;
+
+        public AxVLCPlugin2()
+        {
+            playlist = new Playlist(this);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            playlist.stop();
+            base.Dispose(disposing);
+        }
 
         public void BeginInit()
         {
@@ -31,6 +44,16 @@ namespace AxAXVLC
             public List<string> items { get; } = new List<string>();
             public int currentItem { get; private set; } = -1;
             public bool isPlaying { get; private set; }
+            private readonly Timer clip = new Timer { Interval = 5000 };
+
+            internal Playlist(AxVLCPlugin2 player)
+            {
+                clip.Tick += (sender, e) =>
+                {
+                    stop();
+                    player.MediaPlayerEndReached?.Invoke(player, EventArgs.Empty);
+                };
+            }
 
             public int add(string uri, string name, string options)
             {
@@ -42,11 +65,14 @@ namespace AxAXVLC
             {
                 currentItem = index;
                 isPlaying = true;
+                clip.Stop();
+                clip.Start();
             }
 
             public void stop()
             {
                 isPlaying = false;
+                clip.Stop();
             }
 
             public void next()
