@@ -43,8 +43,8 @@ namespace VELRORA
             {
                 string sql = "SELECT TOP 1 QueueNo," +
                                 "left(queueno,1) AS QT," +
-                                "substring(queueno,3,1) AS N3," +
-                                "substring(queueno,2,1) AS N2," +
+                                "substring(queueno,2,1) AS N3," +
+                                "substring(queueno,3,1) AS N2," +
                                 "Right(queueno,1) AS N1," +
                                 "[CreatedDate],[QueueTime],[IP],[CalledDateTime],[CalledBy],[CalledCount] " +
                              " FROM[tb_JalratroQueue] " +
@@ -155,7 +155,7 @@ namespace VELRORA
                     string result = vFunction.GetDataRow(data, 0, "strDisplay");
                     string[] splitDelimiters = new string[] { ",", "!", "?", ";", " " };
                     string[] words = result.Split(splitDelimiters, StringSplitOptions.RemoveEmptyEntries);
-                    if (words.Length > 6)
+                    if (words.Length > 5)
                     {
                         return words[5].ToString() + "น.";
                     }

@@ -40,7 +40,7 @@ namespace VELRORA
         public string StingDisplayNormal(string operatingDatetime)
         {
             string[] words = OperationWords(operatingDatetime);
-            return words.Length > 6 ? words[2] + "น." : "-";
+            return words.Length > 5 ? words[2] + "น." : "-";
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace VELRORA
         public string StingDisplayHoliday(string operatingDatetime)
         {
             string[] words = OperationWords(operatingDatetime);
-            return words.Length > 6 ? words[4] : "-";
+            return words.Length > 5 ? words[4] : "-";
         }
 
         /// <summary>

@@ -49,6 +49,7 @@ namespace VELRORA
         private string CounterBlinkButton = "1";
         private int IsBringCount = 0;
         private bool IsBringFlag = true;
+        private bool closeOnLoad = false;
 
         private DataRow drQ;
         private DataTable dtQ = new DataTable();
@@ -75,6 +76,9 @@ namespace VELRORA
             // The four placeholder rows must exist before the first tableQueue call, which copies
             // rows 0 to 3.
             genDTQ();
+            // SoundPlayerLoop takes its token from here, so this must run before the first clip is
+            // queued, and before either early return below.
+            cancelSoundPlay = new CancellationTokenSource();
 
             dataGridView1.Visible = false;
 
@@ -104,9 +108,11 @@ namespace VELRORA
                     if (!db.TestConnection())
                     {
                         // Without the database there is no data source, so the app exits and setup
-                        // stops here.
+                        // stops here. Application.Exit is not heard before the message loop runs, so
+                        // Form1_Load closes the form before it starts anything.
                         MessageBox.Show("ไม่สามารถติดต่อฐานข้อมูลได้ กรุณาเช็ค config");
                         Application.Exit();
+                        closeOnLoad = true;
                         return;
                     }
 
@@ -128,13 +134,17 @@ namespace VELRORA
                 timer1.Interval = 3000;
                 timerSound.Interval = 3000;
             }
-            // SoundPlayerLoop takes its token from here, so this must run before the first clip is
-            // queued. The early return for a null profile above skips this line.
-            cancelSoundPlay = new CancellationTokenSource();
         }
 
         private void Form1_Load(object sender, EventArgs e)
         {
+            if (closeOnLoad)
+            {
+                // Close is posted, since a form can't close while it is still being shown.
+                BeginInvoke(new MethodInvoker(Close));
+                return;
+            }
+
             var appVersion = System.Reflection.Assembly.GetEntryAssembly().GetName().Version;
             labelVersion.Text = " V." + appVersion.ToString();
 
@@ -395,7 +405,6 @@ namespace VELRORA
                 timer1.Dispose();
                 // After a failure the poll resumes at 500 ms, faster than the normal 1 s or 3 s.
                 timer1.Interval = 500;
-                timer1.Tick += new EventHandler(tm_Tick);
                 timer1.Start();
             }
         }
@@ -445,7 +454,6 @@ namespace VELRORA
                 timerBring.Stop();
                 timerBring.Dispose();
                 timerBring.Interval = 500;
-                timerBring.Tick += new EventHandler(tmBring_Tick);
                 timerBring.Start();
             }
         }
@@ -597,18 +605,23 @@ namespace VELRORA
 
                                     // Substring needs at least four characters. Example: "C042"
                                     // gives type "C", N_3 "0", N_2 "4", N_1 "2" and _queue "042",
-                                    // while "C1234" would read only "123". An empty queueStr from
-                                    // the switch above throws here, and the catch ends the tick.
+                                    // while "C1234" also speaks the leading "1" before N_3 "2" and
+                                    // gives _queue "1234". An empty queueStr from the switch above
+                                    // throws here, and the catch ends the tick.
                                     Q_Type = vFunction.GetQueuetype(queueStr.Substring(0,1));
-                                    N_1 = vFunction.GetNumberSound(queueStr.Substring(3, 1));
-                                    N_2 = vFunction.GetNumberSound(queueStr.Substring(2, 1));
-                                    N_3 = vFunction.GetNumberSound(queueStr.Substring(1, 1));
+                                    N_1 = vFunction.GetNumberSound(queueStr.Substring(queueStr.Length - 1, 1));
+                                    N_2 = vFunction.GetNumberSound(queueStr.Substring(queueStr.Length - 2, 1));
+                                    N_3 = vFunction.GetNumberSound(queueStr.Substring(queueStr.Length - 3, 1));
                                     CounterQueue = vFunction.GetNumberSound(Counter);
-                                    _queue = queueStr.Substring(1, 3);
+                                    _queue = queueStr.Substring(1);
 
                                     queueAndPlay(please);
                                     queueAndPlay(Q_Type);
 
+                                    foreach (char digit in queueStr.Substring(1, queueStr.Length - 4))
+                                    {
+                                        queueAndPlay(vFunction.GetNumberSound(digit.ToString()));
+                                    }
                                     queueAndPlay(N_3);
                                     queueAndPlay(N_2);
                                     queueAndPlay(N_1);
@@ -638,7 +651,6 @@ namespace VELRORA
                 timerSound.Stop();
                 timerSound.Dispose();
                 timerSound.Interval = 1000;
-                timerSound.Tick += new EventHandler(timerSound_Tick);
                 timerSound.Start();
             }
         }
@@ -669,7 +681,6 @@ namespace VELRORA
                 timerAdjustSound.Stop();
                 timerAdjustSound.Dispose();
                 timerAdjustSound.Interval = 1000;
-                timerAdjustSound.Tick += new EventHandler(timerAdjustSound_Tick);
                 timerAdjustSound.Start();
             }
         }

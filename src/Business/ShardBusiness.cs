@@ -44,6 +44,8 @@ namespace VELRORA.Business
             {
                 if (disposing)
                 {
+                    // The player thread plays what is already queued, then ends.
+                    speakQueue.CompleteAdding();
                 }
 
                 disposedValue = true;
@@ -248,8 +250,9 @@ namespace VELRORA.Business
         {
             try
             {
-                // At most one live player thread is kept, so clips never overlap. CompleteAdding
-                // is never called in this class, so the thread only ends through an exception.
+                // At most one live player thread is kept, so clips never overlap. The thread ends
+                // through an exception, or once Dispose has called CompleteAdding and the queue is
+                // drained.
                 if (soundPlayThread == null || soundPlayThread.IsAlive == false)
                 {
                     soundPlayThread = new Thread(SoundPlayerLoop);

@@ -328,7 +328,6 @@ namespace VELRORA.Views
                 timerBring.Stop();
                 timerBring.Dispose();
                 timerBring.Interval = 500;
-                timerBring.Tick += new EventHandler(timerBring_Tick);
                 timerBring.Start();
 
             }

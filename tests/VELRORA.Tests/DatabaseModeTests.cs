@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -63,6 +64,8 @@ namespace VELRORA.Tests
         public void MainScreenBoardTakesAnnouncedRowsNewestOnTopAndBlinks()
         {
             Database(Row("C015", "2", 100, -4), Row("A042", "3", 100, -3), Row("B007", "1", 100, -2), Row("A043", "3", 100, -1));
+            DataRow first = new clsDatabase().GetQ().Rows[0];
+            Assert.Equal("C015", first["QT"] + "" + first["N3"] + first["N2"] + first["N1"]);
             frmMain form = new frmMain();
 
             for (int i = 0; i < 4; i++)
@@ -81,6 +84,7 @@ namespace VELRORA.Tests
         public void MainScreenTellsAndEndsWhenDatabaseIsUnreachable()
         {
             string message = null;
+            clsGlobals.picture_promote_ke01 = null;
             using (Setting("SqliteDatabase", "missing.db"))
             {
                 Assert.True(Run(new string[0], form =>
@@ -95,6 +99,8 @@ namespace VELRORA.Tests
             }
             Assert.Equal("ไม่สามารถติดต่อฐานข้อมูลได้ กรุณาเช็ค config", message);
             Assert.Contains("TestConnection :", Log());
+            // Form1_Load, which loads the picture and starts the timers, never ran.
+            Assert.Null(clsGlobals.picture_promote_ke01);
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Concurrent;
 using System.Net;
 using System.Windows.Forms;
@@ -107,6 +108,36 @@ namespace VELRORA.Tests
             Assert.Equal(3000, Get<Timer>(form, "timer1").Interval);
             Assert.True(Get<Timer>(form, "timerSound").Enabled);
             Assert.Contains("QueueService.GetQueue : The remote server returned an error: (404) Not Found.", Log());
+        }
+
+        /// <summary>
+        /// R003 has no profile, so the constructor returns early; its lessfivebox 5 is still heard.
+        /// </summary>
+        [Fact]
+        public void MainScreenAnnouncesWithoutProfile()
+        {
+            Ini("R003", "");
+            frmMain form = new frmMain();
+
+            Tick(form, "timerSound_Tick");
+
+            Assert.True(WaitFor(() => Get<int>(form, "soundPlayCount") == 9));
+        }
+
+        /// <summary>
+        /// R003's queue type "parcel" is unknown, so each poll fails; its timer keeps one handler.
+        /// </summary>
+        [Theory]
+        [InlineData("tm_Tick", "timer1")]
+        [InlineData("timerSound_Tick", "timerSound")]
+        public void FailedPollKeepsOneHandler(string handler, string timer)
+        {
+            Ini("R003", "");
+            frmMain form = new frmMain();
+
+            Tick(form, handler);
+
+            Assert.Single(Get<EventHandler>(Get<Timer>(form, timer), "Tick").GetInvocationList());
         }
     }
 }
