@@ -66,15 +66,15 @@ namespace VELRORA
         public static Database read_database_config()
         {
             clsIniHelper inifile = new clsIniHelper();
-            Database system = new Database();
-            system.dbServer = inifile.ReadIniString("DATABASE", "ServerIP");
-            system.dbCatalog = inifile.ReadIniString("DATABASE", "DatabaseName");
-            string vd_dbPassworde_dbPassword = inifile.ReadIniString("DATABASE", "Password");
-            string vd_dbUserID = inifile.ReadIniString("DATABASE", "UserID");
-            system.dbPassword = clsCipherHelper.Decrypt(vd_dbPassworde_dbPassword, clsCipherHelper.passphrase);
-            system.dbUserID = clsCipherHelper.Decrypt(vd_dbUserID, clsCipherHelper.passphrase);
+            Database database = new Database();
+            database.dbServer = inifile.ReadIniString("DATABASE", "ServerIP");
+            database.dbCatalog = inifile.ReadIniString("DATABASE", "DatabaseName");
+            string vPassword = inifile.ReadIniString("DATABASE", "Password");
+            string vUserID = inifile.ReadIniString("DATABASE", "UserID");
+            database.dbPassword = clsCipherHelper.Decrypt(vPassword, clsCipherHelper.passphrase);
+            database.dbUserID = clsCipherHelper.Decrypt(vUserID, clsCipherHelper.passphrase);
 
-            return system;
+            return database;
         }
 
         public static void UpdateSetting(string key, string value)

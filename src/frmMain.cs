@@ -917,11 +917,11 @@ namespace VELRORA
 
 
                 //กระพริบ
-                int CounterBlinkButton_to_minus = Convert.ToInt32(this.CounterBlinkButton) - 1;
+                int blinkRow = Convert.ToInt32(this.CounterBlinkButton) - 1;
                 // The blink index is 1-based text, so "3" selects grid row 2. The blink targets
                 // are kept here for tmBring_Tick to restore after each blank phase.
-                CounterBlink = dataGridView1.Rows[CounterBlinkButton_to_minus].Cells[0].Value.ToString();
-                QueueNoBlink = dataGridView1.Rows[CounterBlinkButton_to_minus].Cells[1].Value.ToString();
+                CounterBlink = dataGridView1.Rows[blinkRow].Cells[0].Value.ToString();
+                QueueNoBlink = dataGridView1.Rows[blinkRow].Cells[1].Value.ToString();
 
             }
             catch (Exception ex)

@@ -106,7 +106,7 @@ namespace VELRORA.Business
                         var sndNum1 = vFunction.GetNumberSound(vFunction.GetDataRow(dt, ii, "N1"));
                         var sndNum2 = vFunction.GetNumberSound(vFunction.GetDataRow(dt, ii, "N2"));
                         var sndNum3 = vFunction.GetNumberSound(vFunction.GetDataRow(dt, ii, "N3"));
-                        var sndkaonter = vFunction.GetNumberSound(vFunction.GetDataRow(dt, ii, "CalledBy"));
+                        var sndCounter = vFunction.GetNumberSound(vFunction.GetDataRow(dt, ii, "CalledBy"));
 
                         // The digits are joined N3, N2, N1, so N3 is the leading digit: N3 "1", N2
                         // "2", N1 "5" give "125".
@@ -120,7 +120,7 @@ namespace VELRORA.Business
                         loc.Add(sndNum2);
                         loc.Add(sndNum1);
                         loc.Add(cn);
-                        loc.Add(sndkaonter);
+                        loc.Add(sndCounter);
                         loc.Add(ka);
                         loc.Add(IsSoundExist(GetSoundByQueue(sndfooter)));
                         queueAndPlay(loc);

@@ -275,14 +275,14 @@ namespace VELRORA.Views
                 lbQueueChanel1.Text = dtQueue.Rows[0][1].ToString();
                 // Turns the 1-based slot into a row index; the text saved here is what the blink
                 // puts back.
-                int CounterBlink = Convert.ToInt32(counterBlinkButton) - 1;
-                counterBlink = dtQueue.Rows[CounterBlink][0].ToString();
-                queueNoBlink = dtQueue.Rows[CounterBlink][1].ToString();
+                int blinkRow = Convert.ToInt32(counterBlinkButton) - 1;
+                counterBlink = dtQueue.Rows[blinkRow][0].ToString();
+                queueNoBlink = dtQueue.Rows[blinkRow][1].ToString();
 
             }
-            catch (Exception skte)
+            catch (Exception ex)
             {
-                vLog.WriteLogError(" Table_Q Exception: " + skte.Message);
+                vLog.WriteLogError(" Table_Q Exception: " + ex.Message);
             }
 
         }
@@ -319,11 +319,11 @@ namespace VELRORA.Views
                     timerBring.Dispose();
                 }
             }
-            catch (Exception skt)
+            catch (Exception ex)
             {
                 isBringCount = 0;
                 isBringFlag = true;
-                vLog.WriteLogError(" tmBring_Tick Exception: " + skt.Message);
+                vLog.WriteLogError(" tmBring_Tick Exception: " + ex.Message);
 
                 timerBring.Stop();
                 timerBring.Dispose();
