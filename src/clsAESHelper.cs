@@ -44,8 +44,7 @@ namespace VELRORA
                 xBuff = ms.ToArray();
             }
 
-            string Output = Convert.ToBase64String(xBuff);
-            return Output;
+            return Convert.ToBase64String(xBuff);
         }
 
         public static string AES_decrypt(string Input)
@@ -71,8 +70,7 @@ namespace VELRORA
                 xBuff = ms.ToArray();
             }
 
-            string Output = Encoding.UTF8.GetString(xBuff);
-            return Output;
+            return Encoding.UTF8.GetString(xBuff);
         }
     }
 }

@@ -102,7 +102,7 @@ namespace VELRORA
             }
             catch (Exception ex)
             {
-                vLog.WriteLogError("clsConfigHelper.ReadVideoVersion : " + ex.Message.ToString());
+                vLog.WriteLogError("clsConfigHelper.ReadVideoVersion : " + ex.Message);
                 return "";
             }
         }
@@ -116,7 +116,7 @@ namespace VELRORA
             }
             catch (Exception ex)
             {
-                vLog.WriteLogError("clsConfigHelper.ReadVideoVersion : " + ex.Message.ToString());
+                vLog.WriteLogError("clsConfigHelper.ReadVideoVersion : " + ex.Message);
             }
         }
 
@@ -128,7 +128,7 @@ namespace VELRORA
             }
             catch (Exception ex)
             {
-                vLog.WriteLogError("clsConfigHelper.VIDEO_VERSION : " + ex.Message.ToString());
+                vLog.WriteLogError("clsConfigHelper.VIDEO_VERSION : " + ex.Message);
                 return "";
             }
         }
@@ -136,13 +136,12 @@ namespace VELRORA
 
         public Model.Master.ApiServerless ReadApiServerless()
         {
-            Model.Master.ApiServerless vResult = new Model.Master.ApiServerless
+            return new Model.Master.ApiServerless
             {
                 urlApi = AppSetting.ServerlessAPI.BaseUrl,
                 appId = AppSetting.ServerlessAPI.AppId,
                 appKey = AppSetting.ServerlessAPI.AppKey,
             };
-            return vResult;
         }
 
 

@@ -92,8 +92,7 @@ namespace VELRORA
                 DataTable data = vDb.OpenDataTable(sql, "tb");
                 if (data.Rows.Count > 0)
                 {
-                    string result = vFunction.GetDataRow(data, 0, "strDisplay");
-                    return result;
+                    return vFunction.GetDataRow(data, 0, "strDisplay");
                 }
                 return "บริษัท ตัวอย่าง ขนส่ง จำกัด";
             }
@@ -157,7 +156,7 @@ namespace VELRORA
                     string[] words = result.Split(splitDelimiters, StringSplitOptions.RemoveEmptyEntries);
                     if (words.Length > 5)
                     {
-                        return words[5].ToString() + "น.";
+                        return words[5] + "น.";
                     }
                     return "-";
                 }
@@ -216,12 +215,12 @@ namespace VELRORA
             try
             {
                 DataTable data = vDb.OpenDataTable("SELECT 0 as NUM", "dt");
-                int result = vFunction.StringToInt16(vFunction.GetDataRow(data, 0, "NUM"));
+                vFunction.StringToInt16(vFunction.GetDataRow(data, 0, "NUM"));
                 return true;
             }
             catch (Exception ex)
             {
-                vLog.WriteLogError("TestConnection :" + ex.Message.ToString());
+                vLog.WriteLogError("TestConnection :" + ex.Message);
                 return false;
             }
         }

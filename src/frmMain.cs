@@ -83,9 +83,8 @@ namespace VELRORA
             dataGridView1.Visible = false;
 
             string Branch = string.Empty;
-            clsIniHelper INI = new clsIniHelper();
             clsIniHelper ini = new clsIniHelper();
-            string sDatabaseServerIP = INI.ReadIniString("DATABASE", "ServerIP");
+            string sDatabaseServerIP = ini.ReadIniString("DATABASE", "ServerIP");
             // With a database server configured, the branch comes from the database; otherwise it
             // comes from the INI file. Feature settings for that branch are loaded before the mode
             // is decided.

@@ -295,8 +295,6 @@ namespace VELRORA.Views
             timerBring.Dispose();
             try
             {
-                timerBring.Stop();
-                timerBring.Dispose();
                 if (isBringFlag)
                 {
                     AppendTextBtnCh01("");
