@@ -327,7 +327,7 @@ namespace VELRORA
                                     // A type name that does not parse as QueueType throws, and the
                                     // catch ends the whole tick, including the remaining queue
                                     // types.
-                                    VELRORA.EnumCommon.Base.QueueType queueType = (VELRORA.EnumCommon.Base.QueueType)Enum.Parse(typeof(VELRORA.EnumCommon.Base.QueueType), queue.Types.ToPascalCase());
+                                    QueueType queueType = (QueueType)Enum.Parse(typeof(QueueType), queue.Types.ToPascalCase());
                                     string queueStr = string.Empty;
                                     // The letter for each type differs between modes: Lessfivebox
                                     // is B under QueueServerlessV2 and A otherwise, and
@@ -337,13 +337,13 @@ namespace VELRORA
                                     {
                                         switch (queueType)
                                         {
-                                            case VELRORA.EnumCommon.Base.QueueType.Lessfivebox:
+                                            case QueueType.Lessfivebox:
                                                 queueStr = string.Format("B{0:000}", maxQueue);
                                                 break;
-                                            case VELRORA.EnumCommon.Base.QueueType.Morefivebox:
+                                            case QueueType.Morefivebox:
                                                 queueStr = string.Format("C{0:000}", maxQueue);
                                                 break;
-                                            case VELRORA.EnumCommon.Base.QueueType.Dropoff:
+                                            case QueueType.Dropoff:
                                                 queueStr = string.Format("D{0:000}", maxQueue);
                                                 break;
                                             default:
@@ -359,22 +359,22 @@ namespace VELRORA
                                         // the board.
                                         switch (queueType)
                                         {
-                                            case VELRORA.EnumCommon.Base.QueueType.Easyship:
+                                            case QueueType.Easyship:
                                                 queueStr = string.Format("E{0:000}", maxQueue);
                                                 break;
-                                            case VELRORA.EnumCommon.Base.QueueType.Fastlane:
+                                            case QueueType.Fastlane:
                                                 queueStr = string.Format("C{0:000}", maxQueue);
                                                 break;
-                                            case VELRORA.EnumCommon.Base.QueueType.Dropoff:
+                                            case QueueType.Dropoff:
                                                 queueStr = string.Format("D{0:000}", maxQueue);
                                                 break;
-                                            case VELRORA.EnumCommon.Base.QueueType.Prioritylane:
+                                            case QueueType.Prioritylane:
                                                 queueStr = string.Format("V{0:000}", maxQueue);
                                                 break;
-                                            case VELRORA.EnumCommon.Base.QueueType.Morefivebox:
+                                            case QueueType.Morefivebox:
                                                 queueStr = string.Format("B{0:000}", maxQueue);
                                                 break;
-                                            case VELRORA.EnumCommon.Base.QueueType.Lessfivebox:
+                                            case QueueType.Lessfivebox:
                                                 queueStr = string.Format("A{0:000}", maxQueue);
                                                 break;
                                         }
@@ -542,22 +542,22 @@ namespace VELRORA
                                     // field keeps its earlier value.
                                     string Counter = queue.Running_queue.Where(x => x.RunningId == maxQueue).FirstOrDefault().Counter;
 
-                                    VELRORA.EnumCommon.Base.QueueType queueType = (VELRORA.EnumCommon.Base.QueueType)Enum.Parse(typeof(VELRORA.EnumCommon.Base.QueueType), queue.Types.ToPascalCase());
+                                    QueueType queueType = (QueueType)Enum.Parse(typeof(QueueType), queue.Types.ToPascalCase());
                                     string queueStr = string.Empty;
 
                                     if (FeatureSettingExtensions.FeatureActive(FeatureNames.QueueServerlessV2))
                                     {
                                         switch (queueType)
                                         {
-                                            case VELRORA.EnumCommon.Base.QueueType.Lessfivebox:
+                                            case QueueType.Lessfivebox:
                                                 queueStr = string.Format("B{0:000}", maxQueue);
                                                 Q_Type = vFunction.GetQueuetype("B");
                                                 break;
-                                            case VELRORA.EnumCommon.Base.QueueType.Morefivebox:
+                                            case QueueType.Morefivebox:
                                                 queueStr = string.Format("C{0:000}", maxQueue);
                                                 Q_Type = vFunction.GetQueuetype("C");
                                                 break;
-                                            case VELRORA.EnumCommon.Base.QueueType.Dropoff:
+                                            case QueueType.Dropoff:
                                                 queueStr = string.Format("D{0:000}", maxQueue);
                                                 Q_Type = vFunction.GetQueuetype("D");
                                                 break;
@@ -571,27 +571,27 @@ namespace VELRORA
                                     {
                                         switch (queueType)
                                         {
-                                            case VELRORA.EnumCommon.Base.QueueType.Easyship:
+                                            case QueueType.Easyship:
                                                 queueStr = string.Format("E{0:000}", maxQueue);
                                                 Q_Type = vFunction.GetQueuetype("E");
                                                 break;
-                                            case VELRORA.EnumCommon.Base.QueueType.Fastlane:
+                                            case QueueType.Fastlane:
                                                 queueStr = string.Format("C{0:000}", maxQueue);
                                                 Q_Type = vFunction.GetQueuetype("C");
                                                 break;
-                                            case VELRORA.EnumCommon.Base.QueueType.Dropoff:
+                                            case QueueType.Dropoff:
                                                 queueStr = string.Format("D{0:000}", maxQueue);
                                                 Q_Type = vFunction.GetQueuetype("D");
                                                 break;
-                                            case VELRORA.EnumCommon.Base.QueueType.Prioritylane:
+                                            case QueueType.Prioritylane:
                                                 queueStr = string.Format("V{0:000}", maxQueue);
                                                 Q_Type = vFunction.GetQueuetype("V");
                                                 break;
-                                            case VELRORA.EnumCommon.Base.QueueType.Morefivebox:
+                                            case QueueType.Morefivebox:
                                                 queueStr = string.Format("B{0:000}", maxQueue);
                                                 Q_Type = vFunction.GetQueuetype("B");
                                                 break;
-                                            case VELRORA.EnumCommon.Base.QueueType.Lessfivebox:
+                                            case QueueType.Lessfivebox:
                                                 queueStr = string.Format("A{0:000}", maxQueue);
                                                 Q_Type = vFunction.GetQueuetype("A");
                                                 break;
