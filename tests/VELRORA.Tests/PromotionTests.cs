@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -94,23 +95,31 @@ namespace VELRORA.Tests
             Database(Row("A042", "3", 1));
             frmMain form = new frmMain();
             AxVLCPlugin2 player = Get<AxVLCPlugin2>(form, "axVLCPlugin21");
-            Set(form, "soundPlayThread", Holder());
-            Tick(form, "timerSound_Tick");
-            Set(form, "soundPlayThread", null);
-            HashSet<int> volumes = new HashSet<int>();
-
-            Call(form, "StartSoundPlay", "");
-            while (Get<int>(form, "soundPlayCount") < 9)
+            // A pipe goes first, so the announcement thread waits in it, inside PlaySync, until the
+            // test copies a clip in, however fast the machine plays.
+            string held = Path.Combine(Bin, "held.wav");
+            File.Delete(held);
+            Process.Start("mkfifo", "\"" + held + "\"").WaitForExit();
+            try
             {
-                Tick(form, "timerAdjustSound_Tick");
-                volumes.Add(player.audio.volume);
+                Call(form, "queueAndPlay", held);
+                Tick(form, "timerSound_Tick");
+                Assert.True(WaitFor(() =>
+                {
+                    Tick(form, "timerAdjustSound_Tick");
+                    return player.audio.volume == 20;
+                }));
+                Process.Start("cp", "\"" + Path.Combine(Bin, "sound", "KE_Please.wav") + "\" \"" + held + "\"");
+                Assert.True(WaitFor(() =>
+                {
+                    Tick(form, "timerAdjustSound_Tick");
+                    return Get<int>(form, "soundPlayCount") == 10 && player.audio.volume == 100;
+                }));
             }
-            Assert.Contains(20, volumes);
-            Assert.True(WaitFor(() =>
+            finally
             {
-                Tick(form, "timerAdjustSound_Tick");
-                return player.audio.volume == 100;
-            }));
+                File.Delete(held);
+            }
         }
 
         [Fact]
